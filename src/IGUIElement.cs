@@ -124,14 +124,14 @@ public class IGUIElement
 
 			case Position.SHOWN:
 				if(currentPosition != Position.SHOWN) {
-					/* Update position right away */
-					updatePosition();
-
 					if(currentPosition == Position.HIDDEN) {
 						LeanTween.move(LTrect, SHOWN_POSITION, 1f + fadeDelay, args);
 					} else {
 						LeanTween.move(LTrect, SHOWN_POSITION, 1f, args);
 					}
+
+					/* Update position right away */
+					updatePosition();
 				}
 				break;
 
