@@ -81,6 +81,8 @@ public static class Scenes {
 		info.noPhotosButton = texture("no_photo");
 		info.infoTabSkin.normal.background = texture("info_tab");
 		info.infoPanelSkin.fontSize = 16;
+		info.scrollbarSkin = new GUISkin { name = "scrollbar" };
+		info.style = new GUISkin { name = "panel" };
 
 		VariationsView arrows = add<VariationsView>("Variations");
 		controller.variationsView = arrows;
@@ -140,30 +142,20 @@ public static class Scenes {
 		credits.sendToButton = texture("send");
 		credits.resetTutorialButton = texture("reset");
 
-		TutorialView shade = step<TutorialView>("Shade", tutorial, 8);
-		TutorialStep first = step<TutorialStep>("Step_1", tutorial, 7);
+		TutorialView shade = step<TutorialView>("Shade", tutorial, 8, 0, 0);
+		TutorialStep first = step<TutorialStep>("Step_1", tutorial, 7, 300, 200);
 		first.guiElement = categories;
-		first.width = 300;
-		first.height = 200;
-		TutorialStep second = step<TutorialStep>("Step_2", tutorial, 7);
+		TutorialStep second = step<TutorialStep>("Step_2", tutorial, 7, 300, 200);
 		second.guiElement = colours;
-		second.width = 300;
-		second.height = 200;
-		TutorialView third = step<TutorialView>("Step_3", tutorial, 7);
+		TutorialView third = step<TutorialView>("Step_3", tutorial, 7, 600, 400);
 		third.widthDivisor = 2;
 		third.heightDivisor = 3;
-		third.width = 600;
-		third.height = 400;
-		TutorialView fourth = step<TutorialView>("Step_4", tutorial, 7);
+		TutorialView fourth = step<TutorialView>("Step_4", tutorial, 7, 400, 300);
 		fourth.widthDivisor = 1.4f;
 		fourth.heightDivisor = 8;
-		fourth.width = 400;
-		fourth.height = 300;
-		TutorialLast last = step<TutorialLast>("Step_5", tutorial, 7);
+		TutorialLast last = step<TutorialLast>("Step_5", tutorial, 7, 400, 300);
 		last.widthDivisor = 1.4f;
 		last.heightDivisor = 1.5f;
-		last.width = 400;
-		last.height = 300;
 		last.resellersTexture = texture("tutorial_resellers");
 		last.photosTexture = texture("tutorial_photos");
 		last.resellersWidth = last.resellersHeight = last.photosWidth = last.photosHeight = 100;
@@ -179,13 +171,16 @@ public static class Scenes {
 		view.view.heightDivisor = heightDivisor;
 		view.view.depth = depth;
 		view.view.flagOffset = flagOffset;
+		view.scrollbarStyle = new GUISkin { name = "scrollbar" };
 	}
 
 	/* A step of the tutorial, inactive until the tutorial shows it */
-	static T step<T>(string name, TutorialController tutorial, int depth) where T : TutorialView, new() {
+	static T step<T>(string name, TutorialController tutorial, int depth, float width, float height) where T : TutorialView, new() {
 		T view = add<T>(name, tutorial.gameObject);
 		view.gameObject.SetActive(false);
 		view.depth = depth;
+		view.width = width;
+		view.height = height;
 		view.texture = texture(name.ToLower());
 		view.textStyle.fontSize = 24;
 		return view;

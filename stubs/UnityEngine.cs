@@ -70,8 +70,7 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
-		public void BroadcastMessage(string methodName, object value = null) { gameObject.BroadcastMessage(methodName, value); }
+		public void BroadcastMessage(string methodName) { gameObject.BroadcastMessage(methodName); }
 	}
 
 	public class Behaviour : Component {
@@ -136,9 +135,9 @@ namespace UnityEngine {
 			}
 		}
 
-		public void BroadcastMessage(string methodName, object value = null) {
+		public void BroadcastMessage(string methodName) {
 			foreach (GameObject go in active().ToList()) {
-				go.SendMessage(methodName, value);
+				go.SendMessage(methodName);
 			}
 		}
 
@@ -286,8 +285,8 @@ namespace UnityEngine {
 
 	public static class Application {
 		/* The device's language, from LANG: fr... French, de... German, else English */
-		public static SystemLanguage systemLanguage = (Environment.GetEnvironmentVariable("LANG") ?? "").StartsWith("fr") ? SystemLanguage.French
-			: (Environment.GetEnvironmentVariable("LANG") ?? "").StartsWith("de") ? SystemLanguage.German : SystemLanguage.English;
+		static string lang = Environment.GetEnvironmentVariable("LANG") ?? "";
+		public static SystemLanguage systemLanguage = lang.StartsWith("fr") ? SystemLanguage.French : lang.StartsWith("de") ? SystemLanguage.German : SystemLanguage.English;
 
 		/* The device's browser */
 		public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
