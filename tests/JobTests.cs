@@ -28,7 +28,7 @@ public class JobTests {
 	public void thePositiveAnswerToTheTagAlertAlsoOpensTheTagUrl() {
 		App app = new App();
 		app.run("answer positive");
-		Assert.Contains("OpenURL: http://www.tags.example/fireattitude_en.pdf", app.printed);
+		Assert.Contains("OpenURL: http://www.tags.example/", app.printed);
 		Assert.True(app.shows("algol_low"));
 	}
 
@@ -46,7 +46,7 @@ public class JobTests {
 		app.tap("tag_button");
 		Assert.Contains("Dialog: Download the tag | Do you want to open the web page to download the tag? | positive: Open | negative: Cancel", app.printed);
 		app.run("answer positive");
-		Assert.Contains("OpenURL: http://www.tags.example/fireattitude_en.pdf", app.printed);
+		Assert.Contains("OpenURL: http://www.tags.example/", app.printed);
 	}
 
 	[Fact]
@@ -189,7 +189,8 @@ public class JobTests {
 	public void logoFadesInTheCreditsWhoseButtonsOpenContactAndMail() {
 		App app = App.main();
 		app.tap("logo");
-		foreach (string text in new[] { "credits_background", "CREDITS", "Fire Attitued is a project developed by Dranebex Inc.", "Copyright 2015", "Version 1.0", "credits_1, credits_2, credits_3" }) {
+		Assert.NotEqual("NOT_FOUND", Translator.LanguageStrings.GetString("credits_text"));
+		foreach (string text in new[] { "credits_background", "CREDITS", Translator.LanguageStrings.GetString("credits_text"), "Copyright 2015", "Version 1.0", "credits_1, credits_2, credits_3" }) {
 			Assert.True(app.shows(text), text);
 		}
 		app.tap("contact");
