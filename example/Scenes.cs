@@ -199,8 +199,7 @@ public static class Scenes {
 		info.orientation = new Vector3(0, 180, 0);
 		List<GameObject> parts = new List<GameObject>();
 		foreach (string part in new string[] { "Body", "Door" }) {
-			GameObject go = add<Renderer>(part, prefab).gameObject;
-			parts.Add(go);
+			parts.Add(add<Renderer>(part, prefab).gameObject);
 		}
 		VariationHandler handler = prefab.AddComponent<VariationHandler>();
 		foreach (string colour in colours) {

@@ -189,8 +189,9 @@ public class JobTests {
 	public void logoFadesInTheCreditsWhoseButtonsOpenContactAndMail() {
 		App app = App.main();
 		app.tap("logo");
-		Assert.NotEqual("NOT_FOUND", Translator.LanguageStrings.GetString("credits_text"));
-		foreach (string text in new[] { "credits_background", "CREDITS", Translator.LanguageStrings.GetString("credits_text"), "Copyright 2015", "Version 1.0", "credits_1, credits_2, credits_3" }) {
+		string creditsText = Translator.LanguageStrings.GetString("credits_text");
+		Assert.NotEqual("NOT_FOUND", creditsText);
+		foreach (string text in new[] { "credits_background", "CREDITS", creditsText, "Copyright 2015", "Version 1.0", "credits_1, credits_2, credits_3" }) {
 			Assert.True(app.shows(text), text);
 		}
 		app.tap("contact");
