@@ -62,6 +62,7 @@ public class IGUIElement
 
 	public void initialize() {
 		currentPosition = position;
+		nextPosition = position;
 
 		height = Screen.height/heightDivisor;
 		width = Screen.width/widthDivisor;
@@ -103,6 +104,7 @@ public class IGUIElement
 	public void transition(Position newposition) {
 		Hashtable args = new Hashtable();
 		Hashtable unsetargs = new Hashtable();
+		Position pendingPosition = nextPosition;
 		nextPosition = newposition;
 
 		args.Add("ease", LeanTweenType.easeOutQuad);
@@ -123,7 +125,8 @@ public class IGUIElement
 				break;
 
 			case Position.SHOWN:
-				if(currentPosition != Position.SHOWN) {
+				// A slide to HIDDEN or FLAG_ONLY still in progress leaves currentPosition SHOWN.
+				if(currentPosition != Position.SHOWN || pendingPosition != Position.SHOWN) {
 					if(currentPosition == Position.HIDDEN) {
 						LeanTween.move(LTrect, SHOWN_POSITION, 1f + fadeDelay, args);
 					} else {

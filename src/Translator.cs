@@ -213,7 +213,7 @@ public class Translator : MonoBehaviour {
 
 			m_DictionaryEnglish.Add("tutorial_step_3", "3. Place the tag on the floor\\nand frame it");
 			m_DictionaryFrench.Add("tutorial_step_3", "3. Place le tag\\nau sol et encadre-le");
-			m_DictionaryGerman.Add("tutorial_step_3", "33. Platzieren Sie den Tag\\nauf den Boden\\nund rahmen ihn ein.");
+			m_DictionaryGerman.Add("tutorial_step_3", "3. Platzieren Sie den Tag\\nauf den Boden\\nund rahmen ihn ein.");
 
 			m_DictionaryEnglish.Add("tutorial_step_4", "4. Find here infos\\nabout the model chosen");
 			m_DictionaryFrench.Add("tutorial_step_4", "4. Ici tu peux trouver\\ndes infos sur\\nle produit choisi");

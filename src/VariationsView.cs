@@ -47,8 +47,8 @@ public class VariationsView : MonoBehaviour {
 		shiftHeight = Screen.height/shiftHeightDivisor;
 		shiftWidth = Screen.width/shiftWidthDivisor;
 		
-		// CLOSED puts each arrow exactly one width off its screen edge, which is the distance
-		// shift moves them, padding included.
+		// CLOSED puts each arrow exactly one width off its screen edge; shift slides them between
+		// these places and the OPEN ones, from wherever they are.
 		switch(shiftStatus) {
 			case ShiftStatus.OPEN:
 				/* Left shift initialisation */
@@ -95,8 +95,8 @@ public class VariationsView : MonoBehaviour {
 				if(currentShiftStatus == ShiftStatus.CLOSED) {
 					Hashtable args = new Hashtable();
 					args.Add("ease", LeanTweenType.easeInOutExpo);
-					LeanTween.move(leftShift, new Vector2(leftShift.rect.x + shiftWidth + padding, leftShift.rect.y), 1f, args);
-					LeanTween.move(rightShift, new Vector2(rightShift.rect.x - shiftWidth - padding, rightShift.rect.y), 1f, args);
+					LeanTween.move(leftShift, new Vector2(padding, leftShift.rect.y), 1f, args);
+					LeanTween.move(rightShift, new Vector2(Screen.width - shiftWidth - padding, rightShift.rect.y), 1f, args);
 					currentShiftStatus = status;
 				}
 				break;
@@ -104,8 +104,8 @@ public class VariationsView : MonoBehaviour {
 				if(currentShiftStatus == ShiftStatus.OPEN) {
 					Hashtable args = new Hashtable();
 					args.Add("ease", LeanTweenType.easeInOutExpo);
-					LeanTween.move(leftShift, new Vector2(leftShift.rect.x - shiftWidth - padding, leftShift.rect.y), 1f, args);
-					LeanTween.move(rightShift, new Vector2(rightShift.rect.x + shiftWidth + padding, rightShift.rect.y), 1f, args);
+					LeanTween.move(leftShift, new Vector2(-shiftWidth, leftShift.rect.y), 1f, args);
+					LeanTween.move(rightShift, new Vector2(Screen.width, rightShift.rect.y), 1f, args);
 					currentShiftStatus = status;
 				}
 				break;

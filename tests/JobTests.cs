@@ -152,6 +152,9 @@ public class JobTests {
 		Assert.Equal(600, app.find("algol_low").rect.y);
 		app.run("tap 500 300");
 		Assert.Equal(700, app.find("algol_low").rect.y);
+		app.run("tap 80 710");
+		app.tap("info_tab");
+		Assert.Equal(600, app.find("algol_low").rect.y);
 	}
 
 	[Fact]
