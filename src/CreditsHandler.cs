@@ -214,8 +214,7 @@ public class CreditsHandler : MonoBehaviour
 			ht.Add ("setEase", LeanTweenType.easeOutExpo);
 			
 			LeanTween.alpha (creditsRect, 0.0f, 0.7f, ht); 
-			int activeRank = 0;
-			controller.setRank (activeRank);
+			controller.setRank (0);
 		}
 	}
 	

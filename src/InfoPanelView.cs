@@ -394,7 +394,7 @@ public class InfoPanelView : MonoBehaviour, ITrackableEventHandler {
 	/* Resize the font for each of the canvass (so that it is proportional to the screen height) */
 	private int ResizeFont(int fontSize) {
 		// Example: a 24 pt font on a 1080 px screen becomes (int)(24 * 1.5) = 36.
-		float vscale = Screen.height/(float)720;
+		float vscale = Screen.height/720f;
 		return (int)(fontSize*vscale);
 	}
 }

@@ -25,7 +25,7 @@ public class LogoHandler : MonoBehaviour
 		controller = GameObject.Find("ImageTarget").GetComponent<ObjectController>();
 		// Logo height is the screen height divided by logoScale; the width keeps the art's aspect
 		// ratio.
-		float logoHeight 	= (float)Screen.height / logoScale;
+		float logoHeight 	= Screen.height / logoScale;
 		float logoWidth 	= logoHeight * realWidthLogo / realHeightLogo;
 
 		logoRect = new Rect (padding, 0f, logoWidth, logoHeight);

@@ -71,8 +71,8 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 		float realSide = Screen.width/viewfinderScale;
 
 		/* Definition of rects and positions */
-		viewfinderRect = new Rect((Screen.width - realSide)/(float)2, 
-								  (Screen.height - realSide)/(float)2,
+		viewfinderRect = new Rect((Screen.width - realSide)/2, 
+								  (Screen.height - realSide)/2,
 								  realSide,
 								  realSide);
 
@@ -88,13 +88,13 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 		float xviewfinderCornerRight = viewfinderRect.x + realSide;
 		// The tag button's side is 149/688 of the viewfinder side; its centre sits (2-sqrt 3)/4 of
 		// the side left of the right edge.
-		float constant = realSide*149/(float)688;
+		float constant = realSide*149/688;
 		float tagButtonxPos = xviewfinderCornerRight - realSide*((2-Mathf.Sqrt(3))/4);
 
-		float txpos = tagButtonxPos - constant/(float)2;
+		float txpos = tagButtonxPos - constant/2;
 		// The button's bottom edge is 5 px above the line a quarter of the side below the
 		// viewfinder top.
-		float ty = viewfinderRect.y + realSide/(float)4;
+		float ty = viewfinderRect.y + realSide/4;
 
 		tagButtonRect = new Rect(txpos,
 								ty - 5 - constant,
@@ -175,7 +175,7 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 
 	/* Resize the font for each of the canvass (so that it is proportional to the screen height) */
 	private int ResizeFont(int fontSize) {
-		float vscale = Screen.height/(float)720;
+		float vscale = Screen.height/720f;
 		return (int)(fontSize*vscale);
 	}
 }
