@@ -66,22 +66,22 @@ public class CreditsHandler : MonoBehaviour
 		controller = GameObject.Find("ImageTarget").GetComponent<ObjectController>();
 		// Both this padding and the width are divisions of the screen size, so neither scale may
 		// be 0; a padding scale of 8 on a 720 high screen gives an 90 pixel inset on both x and y.
-		float background_height = Screen.height / backgroundPaddingScale;
+		float background_padding = Screen.height / backgroundPaddingScale;
 		float background_width = Screen.width / backgroundScale;
 		// The height keeps the aspect ratio of the source art, taken from realWidthBackground and
 		// realHeightBackground.
-		float background_width_height_proportion = (background_width * realHeightBackground) / realWidthBackground;
-		creditsRect = new LTRect (background_height, background_height, background_width, background_width_height_proportion);
+		float background_height = (background_width * realHeightBackground) / realWidthBackground;
+		creditsRect = new LTRect (background_padding, background_padding, background_width, background_height);
 		
 		float creditsButtonHeight = Screen.height / buttonScale;
 		float creditsButtonWidth = (creditsButtonHeight * realWidthButton) / realHeightButton;
-		float creditsButtonPaddingScale = Screen.width / paddingButtonScale;
+		float creditsButtonPadding = Screen.width / paddingButtonScale;
 		// Contact button is right-aligned inside the panel, short of a margin one title strip
 		// wide, and overhangs the bottom edge by two thirds of its height.
 		contactUsButtonRect = new LTRect(creditsRect.rect.x + creditsRect.rect.width - creditsButtonWidth - (creditsRect.rect.width / verticalTitleWidthScale), creditsRect.rect.y + creditsRect.rect.height - creditsButtonHeight / 3, creditsButtonWidth, creditsButtonHeight);
 		// Send button sits one padding gap left of the contact button, on the same row and at the
 		// same size.
-		sendToButtonRect = new LTRect(contactUsButtonRect.rect.x - creditsButtonPaddingScale - creditsButtonWidth, contactUsButtonRect.rect.y, contactUsButtonRect.rect.width, contactUsButtonRect.rect.height);
+		sendToButtonRect = new LTRect(contactUsButtonRect.rect.x - creditsButtonPadding - creditsButtonWidth, contactUsButtonRect.rect.y, contactUsButtonRect.rect.width, contactUsButtonRect.rect.height);
 		// Reset button starts just right of the vertical title strip, on the same row as the other
 		// buttons.
 		resetTutorialButtonRect = new LTRect(creditsRect.rect.x + (creditsRect.rect.width / verticalTitleWidthScale), contactUsButtonRect.rect.y, creditsButtonWidth, creditsButtonHeight);
@@ -249,14 +249,14 @@ public class CreditsHandler : MonoBehaviour
 	private void triggerResetTutorialAlert(){
 		string alertClassPath = "com.dranebex.utilities.AlertHelper";
 		
-		AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject objActivity = jc.GetStatic<AndroidJavaObject> ("currentActivity");
-		AndroidJavaClass Alert = new AndroidJavaClass (alertClassPath);
+		AndroidJavaClass activityClass = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject objActivity = activityClass.GetStatic<AndroidJavaObject> ("currentActivity");
+		AndroidJavaClass alertClass = new AndroidJavaClass (alertClassPath);
 		
 		// The alert has to be opened on the Android UI thread; its answer comes back
 		// asynchronously through the callback method name.
 		objActivity.Call ("runOnUiThread", new AndroidJavaRunnable (() => {
-			Alert.CallStatic ("openAlertWithCallback", objActivity, resetTutorialAlertTitle, resetTutorialAlertMessage, resetTutorialAlertPositiveButton, resetTutorialAlertNegativeButton, 
+			alertClass.CallStatic ("openAlertWithCallback", objActivity, resetTutorialAlertTitle, resetTutorialAlertMessage, resetTutorialAlertPositiveButton, resetTutorialAlertNegativeButton, 
 			                  gameObjectName, nativeMethodCallback);
 		}));
 	}

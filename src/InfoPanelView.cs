@@ -87,7 +87,7 @@ public class InfoPanelView : MonoBehaviour, ITrackableEventHandler {
 	private float infoTHeight;
 	private float infoTWidth;
 	private float bheight;
-	private float bwidht;
+	private float bwidth;
 	private bool photoEnabled;
 
 	/* Photo and texture size */
@@ -202,7 +202,7 @@ public class InfoPanelView : MonoBehaviour, ITrackableEventHandler {
 		hqBGside = Screen.width/hqBackground;
 		scrollHeight = Screen.height/scroll;
 		bheight = Screen.height/buttonHeight;
-		bwidht = Screen.width/buttonWidth;
+		bwidth = Screen.width/buttonWidth;
 
 		/* Initialize positions */
 
@@ -293,7 +293,7 @@ public class InfoPanelView : MonoBehaviour, ITrackableEventHandler {
 				GUILayout.FlexibleSpace();
 				// The buy button opens a native confirm dialog that leads to buyLink on the
 				// reseller page.
-				if(GUILayout.Button(buyButton, GUILayout.Height(bheight), GUILayout.Width(bwidht))) {
+				if(GUILayout.Button(buyButton, GUILayout.Height(bheight), GUILayout.Width(bwidth))) {
 					AndroidJavaClass activityClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				    AndroidJavaObject objActivity = activityClass.GetStatic<AndroidJavaObject>("currentActivity");
 				    AndroidJavaClass alertClass = new AndroidJavaClass("com.dranebex.utilities.AlertHelper");
@@ -311,13 +311,13 @@ public class InfoPanelView : MonoBehaviour, ITrackableEventHandler {
 				GUILayout.FlexibleSpace();
 				
 				if(photoEnabled) {
-					if(GUILayout.Button(photoButton, GUILayout.Height(bheight), GUILayout.Width(bwidht))) {
+					if(GUILayout.Button(photoButton, GUILayout.Height(bheight), GUILayout.Width(bwidth))) {
 						Camera.main.GetComponent<Screenshot>().TakeScreenshot();
 					}
 				} else {
 					// While the target is not tracked, a button with the disabled texture is drawn
 					// and its press is ignored.
-					GUILayout.Button(noPhotosButton, GUILayout.Height(bheight), GUILayout.Width(bwidht));
+					GUILayout.Button(noPhotosButton, GUILayout.Height(bheight), GUILayout.Width(bwidth));
 				}
 
 				GUILayout.FlexibleSpace();

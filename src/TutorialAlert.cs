@@ -94,8 +94,8 @@ public class TutorialAlert : MonoBehaviour {
 	/// calls fail.
 	/// </summary>
 	void triggerTutorialAlert(){
-		AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject objActivity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		AndroidJavaClass activityClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject objActivity = activityClass.GetStatic<AndroidJavaObject>("currentActivity");
 
 		AndroidJavaClass alertClass =  new AndroidJavaClass("com.dranebex.utilities.AlertHelper");
 

@@ -79,7 +79,7 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 		/*	The following three lines (in Unity's coordinates) are:
 
 		 *	- The corner of the x and y relative to the tag button of the viewfinder
-		 *	- A constant that constructs the square that holds the tag button (149/688 for now)
+		 *	- The side of the square that holds the tag button (149/688 for now)
 		 *	- The position of the tag button in x (2*(2*sqrt(3)/2 - 2 + sqrt(3))/4 == (2-sqrt(3))/4)
 		 *	to the right of the middle (from the icon makers website) and in y
 		 *	(1/4 above the center)
@@ -88,18 +88,18 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 		float xviewfinderCornerRight = viewfinderRect.x + realSide;
 		// The tag button's side is 149/688 of the viewfinder side; its centre sits (2-sqrt 3)/4 of
 		// the side left of the right edge.
-		float constant = realSide*149/688;
+		float tagButtonSide = realSide*149/688;
 		float tagButtonxPos = xviewfinderCornerRight - realSide*((2-Mathf.Sqrt(3))/4);
 
-		float txpos = tagButtonxPos - constant/2;
+		float txpos = tagButtonxPos - tagButtonSide/2;
 		// The button's bottom edge is 5 px above the line a quarter of the side below the
 		// viewfinder top.
 		float ty = viewfinderRect.y + realSide/4;
 
 		tagButtonRect = new Rect(txpos,
-								ty - 5 - constant,
-				   	   			constant,
-				   	   			constant);
+								ty - 5 - tagButtonSide,
+				   	   			tagButtonSide,
+				   	   			tagButtonSide);
 
 		/* Register to the trackable behaviour */
 		ImageTargetBehaviour trackable = GameObject.Find("ImageTarget").GetComponent<ImageTargetBehaviour>();
