@@ -169,8 +169,8 @@ public class Viewfinder : MonoBehaviour, ITrackableEventHandler {
 	/*	This method is part of the trackable object being selected from the menu,
 	 *	so I can disable (or enable) the viewfinder interface
 	 */
-	public void setProductSelected(bool boolean) {
-		isProductSelected = boolean;
+	public void setProductSelected(bool selected) {
+		isProductSelected = selected;
 	}
 
 	/* Resize the font for each of the canvass (so that it is proportional to the screen height) */
